@@ -17,6 +17,7 @@ public class PlayerControlScript : MonoBehaviour
         {
             Debug.Log("You finish!");
             transform.position = new Vector3(0, 2, -10);
+            rb.velocity = new Vector3(0, 0, 0);
             spawner.amount++;
             spawner.despawn();
             spawner.spawn();
@@ -26,6 +27,7 @@ public class PlayerControlScript : MonoBehaviour
         {
             Debug.Log("You fall!");
             transform.position = new Vector3(0, 2, -10);
+            rb.velocity = new Vector3(0, 0, 0);
             // A fall or a crash sets the count back to 1, which is also what the score shows.
             spawner.amount = 1;
             spawner.despawn();
@@ -61,6 +63,7 @@ public class PlayerControlScript : MonoBehaviour
         {
             Debug.Log("You crash!");
             transform.position = new Vector3(0, 2, -10);
+            rb.velocity = new Vector3(0, 0, 0);
             spawner.amount = 1;
             spawner.despawn();
             spawner.spawn();

@@ -10,10 +10,9 @@ public class PlayerControlScript : MonoBehaviour
 
     void Update()
     {
-        Vector3 playerPos = transform.position;
         // Passing z 90 counts as a finish. The ball goes back to the start and the obstacle count
         // grows by one.
-        if(playerPos.z >= 90)
+        if(transform.position.z >= 90)
         {
             Debug.Log("You finish!");
             transform.position = new Vector3(0, 2, -10);
